@@ -1,0 +1,30 @@
+using System.Xml.Serialization;
+
+namespace AlneDex.ExternalIntegration.RenveLin.Models
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.25846")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dto.external.example")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dto.external.example", IsNullable=true)]
+    public class tLicitadorGenerated {
+        
+        private tPersonaExp licitadorField;
+        
+        /// <remarks/>
+        public virtual tPersonaExp Licitador {
+            get {
+                return this.licitadorField;
+            }
+            set {
+                this.licitadorField = value;
+            }
+        }
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.25846")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://dto.external.example")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://dto.external.example", IsNullable=true)]
+    public class tLicitador : tLicitadorGenerated {
+    }
+}
