@@ -81,7 +81,7 @@ namespace Fenlalio.CommonLibrary.SOA
 
     public class ListQueryResult<T>
     {
-        public IList<T> Items { get; set; } = new List<T>();
+        public IList<T> Items { get; set; }
 
         public int Count
         {
