@@ -71,8 +71,6 @@ namespace AlneDex.ExternalIntegration.RenveLin.Integrations
 
         public taoServiceRequest CreateRequestMessage()
         {
-            buyerCompany = RetrieveCompany(parameters.CompanyCode);
-
             request = ProcedureRequest.Repository.GetProcedureRequestByUniqueIdentifier(parameters.RequestUniqueIdentifier);
             buyerCompany = RetrieveCompany(parameters.CompanyCode);
             buyerUsers = RetrieveRequestWorkflowUsers();
