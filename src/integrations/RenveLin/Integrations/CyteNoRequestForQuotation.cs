@@ -103,7 +103,7 @@ namespace AlneDex.ExternalIntegration.RenveLin.Integrations
             requestObject.CodigoExpediente = this.request.UniqueIdentifier;
             requestObject.Adjudicatarios = this.CreateBuyerList();
             requestObject.Licitadores = this.CreateInterestedSuppliersList();
-            requestObject.InformeValoracion = this.CreateInformValoracion();
+            requestObject.InformeValoracion = this.CreateInformeValoracion();
 
             if (request.DeadlineForContractSubscription != null)
             {
@@ -113,17 +113,10 @@ namespace AlneDex.ExternalIntegration.RenveLin.Integrations
             return requestObject;
         }
 
-        private byte[] CreateInformValoracion()
+        private byte[] CreateInformeValoracion()
         {
-            string necessity = (request.BasePrice.GetValueOrDefault().ToString(CommonCultureHelper.Invariant));
-            byte[] arrayData = UTF8Encoding.UTF8.GetBytes(necessity);
-            //Convert it to Base64 String...
-            string convertedData = Convert.ToBase64String(arrayData);
-            //Convert Base64 String back to Byte Array
-            byte[] newArrayData = Convert.FromBase64String(convertedData);
-
-
-            return newArrayData;
+            string basePrice = request.BasePrice.GetValueOrDefault().ToString(CommonCultureHelper.Invariant);
+            return UTF8Encoding.UTF8.GetBytes(basePrice);
         }
 
         private List<tAdjudicatario> CreateBuyerList()
