@@ -319,7 +319,7 @@ namespace AlneDex.ExternalIntegration.RenveLin.Integrations
 
         private IList<UserDataContract> RetrieveRequestWorkflowUsers()
         {
-            IList<UserDataContract> approvals = null;
+            IList<UserDataContract> workflowUsers = null;
 
             IList<GetUsersFromApprovalWorkflowByRequestUniqueIdentifierQueryResultSet> approvalUsers =
                 ApprovalWorkflow.Repository.GetUsersFromApprovalWorkflowByRequestUniqueIdentifier(request.UniqueIdentifier);
@@ -333,10 +333,10 @@ namespace AlneDex.ExternalIntegration.RenveLin.Integrations
                     userCodes.AddIfNew(approvalUser.UserCode);
                 }
 
-                approvals = this.RetrieveUsers(userCodes);
+                workflowUsers = this.RetrieveUsers(userCodes);
             }
 
-            return approvals;
+            return workflowUsers;
         }
 
         private IList<UserDataContract> RetrieveUsers(StringListDataRecord userCodes)
